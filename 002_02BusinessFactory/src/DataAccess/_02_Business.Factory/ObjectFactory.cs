@@ -17,7 +17,7 @@ namespace Starring.Framework.Factory
             IUnityContainer unityContainer = null;
             Type type = typeof(IObject);
             string fileName = type.Assembly.GetName().Name;
-            string configName = (Path.GetDirectoryName(type.Assembly.CodeBase) + "\\" + fileName + ".config").Substring(6);
+            string configName = Path.Combine(Path.GetDirectoryName(new Uri(type.Assembly.CodeBase).LocalPath), fileName + ".config");
             lock (containerLock)
             {
                 if (Containers.ContainsKey(fileName) == true)
@@ -45,7 +45,7 @@ namespace Starring.Framework.Factory
         {
             IUnityContainer unityContainer = null;
             string fileName = interfaceType.Assembly.GetName().Name;
-            string configName = (Path.GetDirectoryName(interfaceType.Assembly.CodeBase) + "\\" + fileName + ".config").Substring(6);
+            string configName = Path.Combine(Path.GetDirectoryName(new Uri(interfaceType.Assembly.CodeBase).LocalPath), fileName + ".config");
             lock (containerLock)
             {
                 if (Containers.ContainsKey(fileName) == true)
