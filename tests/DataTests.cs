@@ -14,6 +14,8 @@ namespace Starring.Framework.Tests
         {
             var ignoreCase = (EntityEqualityComparer<string>)(Func<string, string, bool>)((a, b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase));
             Assert.Equal(new[] { "Ann", "Bob" }, new[] { "Ann", "Bob", "ANN", "bob" }.Distinct(ignoreCase));
+            var sameLength = new EntityEqualityComparer<string>((a, b) => a.Length == b.Length);
+            Assert.Equal(new[] { "Ann", "Jo" }, new[] { "Ann", "Bob", "Jo" }.Distinct(sameLength));
         }
 
         [Fact]

@@ -8,9 +8,11 @@ namespace Starring.Framework.Data
     public class EntityEqualityComparer<T> : IEqualityComparer<T> where T : class
     {
         private Func<T, T, bool> equalsFun;
+        private bool customEquals;
         public EntityEqualityComparer(Func<T, T, bool> fun)
         {
             equalsFun = fun;
+            customEquals = true;
         }
         public EntityEqualityComparer()
         {
@@ -23,7 +25,7 @@ namespace Starring.Framework.Data
 
         public int GetHashCode(T obj)
         {
-            return obj.ToString().ToLower().GetHashCode();
+            return customEquals ? 0 : obj.ToString().ToLower().GetHashCode();
         }
         public static explicit operator EntityEqualityComparer<T>(Func<T, T, bool> data)
         {
